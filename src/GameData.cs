@@ -194,9 +194,11 @@ public class GameData : MonoBehaviour
 		
 		// Only five colour slots exist, so GlobalData.motoDefaultColorIndex is indexed here by i
 		// from 0 to 4, and setIsMotoColorBuy ignores any default outside 0 to 4.
+		// All five keys are built first, as a default may name a colour slot above i.
+		for(int i = 0;i < 5; ++i)
+			IS_MOTO_COLOR_BUY[i] = "ismoto" + i + "colorbuy";
 		for(int i = 0;i < 5; ++i)
 		{
-			IS_MOTO_COLOR_BUY[i] = "ismoto" + i + "colorbuy";
 			motoColorBuySwitch[i] = 0;
 			isMotoColorBuy[i] = false;
 			readIsMotoColorBuy(i);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,6 +11,7 @@ public class GameDataTests
 	public GameDataTests()
 	{
 		PlayerPrefs.DeleteAll();
+		GlobalData.motoDefaultColorIndex = new int[10];
 		if (Directory.Exists("Platform.txt"))
 			Directory.Delete("Platform.txt");
 		File.Delete("Platform.txt");
@@ -44,6 +46,14 @@ public class GameDataTests
 		Assert.True(GameData.isMotoBuy[3]);
 		Assert.Equal("Ann", GameData.playerName);
 		Assert.Equal(250, GameData.currentMoney);
+
+		//A new player's default colour counts as bought even when it is a later colour slot,
+		//on the first init of the game when no colour key is built yet
+		PlayerPrefs.DeleteAll();
+		typeof(GameData).GetField("IS_MOTO_COLOR_BUY", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new string[5]);
+		GlobalData.motoDefaultColorIndex[0] = 2;
+		GameData.init();
+		Assert.True(GameData.isMotoColorBuy[2]);
 	}
 
 	[Fact]
